@@ -11,7 +11,7 @@ namespace Library
     public class InitFile
     {
         // #dynamic
-        public string ThePath;
+        private string ThePath;
         private OrderedDictionary TheList = new OrderedDictionary();
         public InitFile( string ThePath )
         {
