@@ -105,7 +105,7 @@ namespace DataNetUtil
             // Test Balance0,
             if ( Init.Exists( "Worth0" ) ) // Sparse Init... Use Defaults
             {
-                // Clamped to the range 0 to 100000000. A missing key keeps the default.
+                // Clamped to the range 0 to 100000000. A missing Worth0 keeps the default.
                 TempBalance0 = Math.Max( BalanceMin, Math.Min( BalanceMax, Init.GetDecimal( "Worth0" ) ) );
             }
             // Test Balance1...
@@ -115,6 +115,8 @@ namespace DataNetUtil
                 // with Worth1 = 200000 gives 500000 for both.
                 TempBalance1 = Math.Max( TempBalance0, Math.Min( BalanceMax, Init.GetDecimal( "Worth1" ) ) );
             }
+            // A missing Worth1 keeps its default, raised to Worth0 where that lies above it.
+            TempBalance1 = Math.Max( TempBalance0, TempBalance1 );
             // Set From Temporaries...
             ((WorthItem)TheList[0]).TheBalance = TempBalance0;
             ((WorthItem)TheList[1]).TheBalance = TempBalance1;

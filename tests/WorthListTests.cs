@@ -41,6 +41,7 @@ namespace DataNetUtil.Tests
             Assert.Equal( new decimal[] { 0, 1000000 }, Get( "Worth0=-5" ) );
             Assert.Equal( new decimal[] { 500000, 500000 }, Get( "Worth0=500000\nWorth1=200000" ) );
             Assert.Equal( new decimal[] { 100000, 100000000 }, Get( "Worth1=300000000" ) );
+            Assert.Equal( new decimal[] { 2000000, 2000000 }, Get( "Worth0=2000000" ) );
         }
         static decimal[] Get( string Text )
         {
