@@ -111,11 +111,10 @@ namespace DataNetUtil
             // Test Balance1...
             if ( Init.Exists( "Worth1" ) )
             {
-                // Clamped to at least Worth0, so the bands stay in rising order. Worth0 = 500000
-                // with Worth1 = 200000 gives 500000 for both.
-                TempBalance1 = Math.Max( TempBalance0, Math.Min( BalanceMax, Init.GetDecimal( "Worth1" ) ) );
+                TempBalance1 = Math.Min( BalanceMax, Init.GetDecimal( "Worth1" ) );
             }
-            // A missing Worth1 keeps its default, raised to Worth0 where that lies above it.
+            // Clamped to at least Worth0, so the bands stay in rising order. Worth0 = 500000
+            // with Worth1 = 200000 gives 500000 for both; a missing Worth1 is raised the same way.
             TempBalance1 = Math.Max( TempBalance0, TempBalance1 );
             // Set From Temporaries...
             ((WorthItem)TheList[0]).TheBalance = TempBalance0;
